@@ -43,7 +43,7 @@ namespace BradeVel.BaseClasses.EditDriver.Interface
 		public int StringToDeviceItem(ushort nModel, string str, ref byte[] da, bool bBitMode)
 		{
 			Hashtable tbl = bBitMode ? s_BitTbl : s_WordTbl;
-			Match m = Regex.Match(str, @"^(?:S(\d{1,3}):|(\d{1,3})(?=_))?(.*)$");
+			Match m = Regex.Match(str, @"^(?:S(\d{1,2}):|(\d{1,3})(?=_))?(.*)$");
 			string strRest = m.Groups[3].Value;
 			string strName = "";
 			foreach(string key in tbl.Keys)

@@ -252,6 +252,9 @@ namespace BradeVel.Drivers.MAT_MEWE.Tests
 			DriverControl control = Open("guibitdevice");
 			Keys(control, "T", "A");
 			AssertRefused(control, "X00000");
+			Keys(control, "IN", "1", "0");
+			((NumericUpDown)Get(control, "udPBorUnitNo")).Value = 100;
+			AssertRefused(control, "X00000");
 		}
 
 		[Test]
