@@ -3,7 +3,7 @@
 B = build
 NS = BradeVel.Drivers.MAT_MEWE
 REFS = -r:System.Windows.Forms.dll -r:System.Drawing.dll -r:System.Data.dll
-RESX = src/Drivers/MAT_MEWEGUI/device.resx src/guiservdrivermatmeweg_/MachineLANControl.resx src/guiservdrivermatmeweg_/String.resx
+SRC = src/Drivers/MAT_MEWEGUI
 RES = $(B)/$(NS).DeviceControl.resources $(B)/$(NS).MachineLANControl.resources $(B)/$(NS).String.resources
 NUNIT = $(wildcard /usr/lib/cli/nunit.framework-2.6*/nunit.framework.dll)
 
@@ -17,15 +17,12 @@ $(B)/libuser32.dll.so: stubs/user32.c
 	mkdir -p $(B)
 	gcc -shared -fPIC -o $@ $<
 
-$(B)/$(NS).DeviceControl.resources: src/Drivers/MAT_MEWEGUI/device.resx
-$(B)/$(NS).MachineLANControl.resources: src/guiservdrivermatmeweg_/MachineLANControl.resx
-$(B)/$(NS).String.resources: src/guiservdrivermatmeweg_/String.resx
-$(RES):
+$(B)/$(NS).%.resources: $(SRC)/%.resx
 	mkdir -p $(B)
 	resgen $< $@
 
-$(B)/MAT_MEWEGUI.dll: src/*/*.cs src/*/*/*.cs $(RES) $(B)/BradeVel.BaseClasses.EditDriver.dll
-	mcs -nologo -target:library $(REFS) -r:$(B)/BradeVel.BaseClasses.EditDriver.dll $(RES:%=-resource:%) -out:$@ src/*/*.cs src/*/*/*.cs
+$(B)/MAT_MEWEGUI.dll: $(SRC)/*.cs $(RES) $(B)/BradeVel.BaseClasses.EditDriver.dll
+	mcs -nologo -target:library $(REFS) -r:$(B)/BradeVel.BaseClasses.EditDriver.dll $(RES:%=-resource:%) -out:$@ $(SRC)/*.cs
 
 $(B)/Host.exe: example/Host.cs $(B)/MAT_MEWEGUI.dll
 	mcs -nologo -target:winexe $(REFS) -r:$(B)/BradeVel.BaseClasses.EditDriver.dll -r:$(B)/MAT_MEWEGUI.dll -out:$@ $<
