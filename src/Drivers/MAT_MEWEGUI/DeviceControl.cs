@@ -783,1745 +783,875 @@ namespace BradeVel.Drivers.MAT_MEWE
 		/// <returns>uint: 0 if success, non-zero if error</returns>
 		/// </param>
 		public override uint UpdateData(bool bSave)
-
 		{
-
 			if (m_api == null)
-
 			{
-
 				return 0xFFFFFFFF;
-
 			}
 
-
-
 			uint u = DoDataExchange(bSave);
-
 			if (u != 0)
-
 			{
-
 				if (bSave)
-
 				{
-
 					if(Visible == false)	// ダイアログが表示されてなければ抜ける
-
 					{
-
 					}
-
 					else
-
 					{
-
 						switch((string)m_ComboDeviceType.SelectedItem)
-
 						{
-
 							case "IN":
-
 							case "OT":
-
 							case "UM":
-
 							case "WI":
-
 							case "WO":
-
 								if(udPBorUnitNo.Text.Length > 2)
-
 									udPBorUnitNo.Focus();
-
 								else
-
 								{
-
 									EditAddress.SelectAll();
-
 									EditAddress.Focus();
-
 								}
-
 								break;
-
-
 
 							default:
-
 								EditAddress.SelectAll();
-
 								EditAddress.Focus();
-
 								break;
-
 						}
 
-						
-
 						MessageBeep(0);
-
 					}
-
 				}
-
 			}
  
 
-	 
-
 			return u;
-
 		}
 
-		 
-
 		private void BtnEnt_Click(object sender, System.EventArgs e)
-
 		{
-
 			if(ComboDeviceType.SelectedIndex == -1)
-
 			{
-
 				ComboDeviceType.SelectAll();
-
 				ComboDeviceType.Focus();
-
 				MessageBeep(0);
-
 				return;
-
 			}
-
 			if(EditAddress.Text.Length <= 0 || UpdateData(true) != 0)
-
 			{
-
 				MessageBeep(0);
-
 				return;
-
 			}
-
 			PerformClosed(this, new System.EventArgs());
 		}
 
-
-
 		private void Btn0_Click(object sender, System.EventArgs e)
-
 		{
-
 			AddAddressString("0");
-
 		}
-
-
 
 		private void Btn1_Click(object sender, System.EventArgs e)
-
 		{
-
 			AddAddressString("1");
-
 		}
-
-
 
 		private void Btn2_Click(object sender, System.EventArgs e)
-
 		{
-
 			AddAddressString("2");
-
 		}
-
-
 
 		private void Btn3_Click(object sender, System.EventArgs e)
-
 		{
-
 			AddAddressString("3");
-
 		}
-
-
 
 		private void Btn4_Click(object sender, System.EventArgs e)
-
 		{
-
 			AddAddressString("4");
-
 		}
-
-
 
 		private void Btn5_Click(object sender, System.EventArgs e)
-
 		{
-
 			AddAddressString("5");
-
 		}
-
-
 
 		private void Btn6_Click(object sender, System.EventArgs e)
-
 		{
-
 			AddAddressString("6");
-
 		}
-
-
 
 		private void Btn7_Click(object sender, System.EventArgs e)
-
 		{
-
 			AddAddressString("7");
-
 		}
-
-
 
 		private void Btn8_Click(object sender, System.EventArgs e)
-
 		{
-
 			AddAddressString("8");
-
 		}
-
-
 
 		private void Btn9_Click(object sender, System.EventArgs e)
-
 		{
-
 			AddAddressString("9");
-
 		}
-
-
 
 		private void BtnDot_Click(object sender, System.EventArgs e)
-
 		{
-
 			AddAddressString(".");
-
 		}
-
-
 
 		private void BtnA_Click(object sender, System.EventArgs e)
-
 		{
-
 			AddAddressString("A");
-
 		}
-
-
 
 		private void BtnB_Click(object sender, System.EventArgs e)
-
 		{
-
 			AddAddressString("B");
-
 		}
-
-
 
 		private void BtnC_Click(object sender, System.EventArgs e)
-
 		{
-
 			AddAddressString("C");
-
 		}
-
-
 
 		private void BtnD_Click(object sender, System.EventArgs e)
-
 		{
-
 			AddAddressString("D");
-
 		}
-
-
 
 		private void BtnE_Click(object sender, System.EventArgs e)
-
 		{
-
 			AddAddressString("E");
-
 		}
-
-
 
 		private void BtnF_Click(object sender, System.EventArgs e)
-
 		{
-
 			AddAddressString("F");
-
 		}
-
-
 
 		private void BtnBack_Click(object sender, System.EventArgs e)
-
 		{
-
 			int i = EditAddress.SelectionStart;
-
 			int len = EditAddress.SelectionLength;
-
 			string str = EditAddress.Text.ToString();
 
-			
-
 			if( len == 0 && i == 0)
-
 			{
-
 				EditAddress.Select(0,0);
-
 				EditAddress.Focus();
-
 				return; 
-
 			}
-
-			
 
 			if(len <= 0)
-
 			{
-
 				len = 1;
-
 				i--;
-
 			}
 
-			
-
 			str = str.Remove(i,len);
-
 			EditAddress.Text = str;
-
 			EditAddress.Select(i, 0);
-
 			EditAddress.Focus();
-
 		}
-
-
 
 		private void BtnClr_Click(object sender, System.EventArgs e)
-
 		{
-
 			EditAddress.Text = "";
-
 			EditAddress.Focus();
-
 		}
 
-		
-
 		private void AddAddressString(string strAdd)
-
 		{
-
 			System.Windows.Forms.TextBox edit;
-
-
 
 			edit = (System.Windows.Forms.TextBox)ControlGet("EditAddress");
 
-
-
 			int i = edit.SelectionStart;
-
 			int len = edit.SelectionLength;
-
 			string str = edit.Text.ToString();
-
 			if( len > 0)
-
 				str = str.Remove(i,len);
-
 			str = str.Insert(i,strAdd);
-
 			edit.Text = str;
-
 			edit.Select( (i + strAdd.Length), 0);
-
 			edit.Focus();
-
 		}
-
-		
 
 		public override string Group
-
 		{
-
 			get
-
 			{
-
 				return (base.Group); 
-
 			}
-
 			set
-
 			{
-
 				string str = (string) m_api["dev,address"];
-
 				ControlInitialize(value, str);
-
 				base.Group = value;
-
 			}
-
 		}
-
-
 
 		private void AddGlobalBitDevicesComboBox()
-
 		{
-
 			 ComboDeviceType.Items.Add("X");
-
 			 m_Tbl[128] = "X";
-
 			 ComboDeviceType.Items.Add("Y");
-
 			 m_Tbl[129] = "Y";
-
 			 ComboDeviceType.Items.Add("R");
-
 			 m_Tbl[130] = "R";
-
 			 ComboDeviceType.Items.Add("L");
-
 			 m_Tbl[132] = "L";
-
 			 ComboDeviceType.Items.Add("T");
-
 			 m_Tbl[224] = "T";
-
 			 ComboDeviceType.Items.Add("C");
-
 			 m_Tbl[225] = "C";
-
 			 ComboDeviceType.Items.Add("P");
-
 			 m_Tbl[133] = "P";
-
 			 ComboDeviceType.Items.Add("E");
-
 			 m_Tbl[134] = "E";
-
 			 ComboDeviceType.Items.Add("SR");
-
 			 m_Tbl[137] = "SR";
-
 			 ComboDeviceType.Items.Add("IN");
-
 			 m_Tbl[151] = "IN";
-
 			 ComboDeviceType.Items.Add("OT");
-
 			 m_Tbl[152] = "OT";
-
 			 ComboDeviceType.Items.Add("DT");
-
 			 m_Tbl[0] = "DT";
-
 			 ComboDeviceType.Items.Add("LD");
-
 			 m_Tbl[2] = "LD";
-
 			 ComboDeviceType.Items.Add("UM");
-
 			 m_Tbl[19] = "UM";
 
-				
-
 		}
-
-
 
 		private void AddGlobalWordDevicesComboBox()
-
 		{
-
 			ComboDeviceType.Items.Add("WX");
-
 			m_Tbl[128] = "WX";
-
 			ComboDeviceType.Items.Add("WY");
-
 			m_Tbl[129] = "WY";
-
 			ComboDeviceType.Items.Add("WR");
-
 			m_Tbl[130] = "WR";
-
 			ComboDeviceType.Items.Add("WL");
-
 			m_Tbl[132] = "WL";
-
 			ComboDeviceType.Items.Add("WS");
-
 			m_Tbl[137] = "WS";
-
 			ComboDeviceType.Items.Add("DT");
-
 			m_Tbl[0] = "DT";
-
 			ComboDeviceType.Items.Add("LD");
-
 			m_Tbl[2] = "LD";
-
 			ComboDeviceType.Items.Add("SD");
-
 			m_Tbl[4] = "SD";
-
 			ComboDeviceType.Items.Add("WI");
-
 			m_Tbl[151] = "WI";
-
 			ComboDeviceType.Items.Add("WO");
-
 			m_Tbl[152] = "WO";
-
 			ComboDeviceType.Items.Add("UM");
-
 			m_Tbl[19] = "UM";
-
 			ComboDeviceType.Items.Add("TS");
-
 			m_Tbl[96] = "TS";
-
 			ComboDeviceType.Items.Add("TE");
-
 			m_Tbl[97] = "TE";
-
 			ComboDeviceType.Items.Add("CS");
-
 			m_Tbl[98] = "CS";
-
 			ComboDeviceType.Items.Add("CE");
-
 			m_Tbl[99] = "CE";
-
 			ComboDeviceType.Items.Add("I");
-
 			m_Tbl[5] = "I";
-
 		}
 
 		
-
-		
-
 		public virtual void ControlInitialize(string strGroup, string strAddress)
-
 		{
-
 			BtnDot.Visible = false;
 
-			
-
 			switch (strGroup)
-
 			{
-
 				case "guidsystemdevice":
-
 					ComboDeviceType.Items.Add("DT");
-
 					m_Tbl[0] = "DT";
 
-				
-
 					strGrouptemp = strGroup;
-
 					rbLDevice.Enabled = false;
-
 					return;
-
-
 
 				case "guibitdevice":
-
 					AddGlobalBitDevicesComboBox();
-
 					strGrouptemp = strGroup;
-
 					ComboDeviceType.Text = "X";
-
 					BtnDot.Visible = true;
 
-
-
 					return;
-
-
 
 				case "guiworddevice":
-
 					AddGlobalWordDevicesComboBox();
-
 					ComboDeviceType.Text = "DT";
-
 					strGrouptemp = strGroup;
-
 					return;
 
-
-
 				default:
-
 					return ;
-
 			}
-
 		}
 
 		
-
-		
-
 		public override uint DoDataExchange(bool bSave)
-
 		{
-
 			if( m_Tbl.Count == 0 )
-
 			{
-
 				return 0xFFFFFFFF;
-
 			}
-
-
-
 
 
 			try
-
 			{
-
 				object obj;
-
 				UInt16 nModel;
-
 				string strAddress;
-
 				int i;
-
 				bool bBitMode;
-
 				obj = m_api["dev,model"];
-
 				nModel = Convert.ToUInt16(obj);
 
-				
-
 				// データをAPIオブジェクトに詰める(保存)
-
 				if(bSave)
-
 				{
-
 					i = (int) udPBorUnitNo.Value;
-
 					if(i == 0x00)
-
 					{
-
 						udPBorUnitNo.Focus();
-
 						return 0xFFFFFFFF;
-
 					}
-
 					if( (i < 0) || ( (decimal)i > udPBorUnitNo.Maximum) )
-
 					{
-
 						udPBorUnitNo.Value = nNowPBorSLNo;
-
 						udPBorUnitNo.Focus();
-
 						udPBorUnitNo.Update();
-
 						return 0xFFFFFFFF;
-
 					}
-
 					nNowPBorSLNo = i;
-
 					if(ComboDeviceType.SelectedIndex == -1 || EditAddress.Text.Length <= 0)
-
 						return 0xFFFFFFFF;
 
-
-
-		
 
 					if(nNowPBorSLNo != 0)
-
 					{
-
 						string strName2;
 
-						
-
 						strName2 = (string)m_ComboDeviceType.SelectedItem;
-
 						switch(strName2)
-
 						{
-
 							case "IN":
-
 							case "OT":
-
 							case "UM":
-
 							case "WI":
-
 							case "WO":
-
 								strAddress = "S" + udPBorUnitNo.Value.ToString() + ":" + ComboDeviceType.Text + EditAddress.Text;
-
 								break;
-
-							
 
 							case "_X":
-
 							case "_Y":
-
 							case "_L":
-
 							case "_R":
-
 							case "_T":
-
 							case "_C":
-
 							case "_P":
-
 							case "_LD":
-
 							case "_DT":
-
 							case "_WX":
-
 							case "_WY":
-
 							case "_WL":
-
 							case "_WR":
-
 							case "_TS":
-
 							case "_TE":
-
 							case "_CS":
-
 							case "_CE":
 
-						
-
 								strAddress =  udPBorUnitNo.Value.ToString() + ComboDeviceType.Text + EditAddress.Text;
-
 								break;
-
-
 
 							default:
-
 								strAddress = ComboDeviceType.Text + EditAddress.Text;
-
 								break;
 
-
-
 						}
-
 					}
-
 					else
-
 					{
-
 						strAddress = ComboDeviceType.Text + EditAddress.Text;
-
 					}
 
 					
-
-					
-
 					bBitMode = false;
-
 					if(Group == "guibitdevice")
-
 						bBitMode = true;
 
-				
-
 					byte[] da = new byte[20];
-
-					
 
 					// ここで、入力チェックを行う
-
 					if( strAddress.Length <= 32 && m_api.StringToDeviceItem(nModel, strAddress, ref da, bBitMode) == 0 &&
-
 						m_api.DeviceItemToString(nModel, da, ref strAddress, bBitMode) == 0 )
-
 					{
-
 						if(Group != "guidsystemdevice" || m_api.IsSystemDeviceItem(da) == true)
-
 						{
-
 							m_api["dev,address"] =strAddress;
 
-							
-
 							return 0;
-
 						}
 
-
-
 					}
-
-
 
 					if((string)m_ComboDeviceType.SelectedItem == "IN" || 
-
 						(string)m_ComboDeviceType.SelectedItem == "OT" ||
-
 						(string)m_ComboDeviceType.SelectedItem == "UM" ||
-
 						(string)m_ComboDeviceType.SelectedItem == "WI" ||
-
 						(string)m_ComboDeviceType.SelectedItem == "WO" )
-
 					{
 
-
-
 						if(udPBorUnitNo.Value > 99)
-
 							udPBorUnitNo.Focus();
-
 						else
-
 						{
-
 							EditAddress.SelectAll();
-
 							EditAddress.Focus();
-
 						}
-
 					}
-
 					else
-
 					EditAddress.Focus();
 
-				
-
 				}
-
 				// APIオブジェクトから復元(読込)
-
 				else
-
 				{
 
-
-
 					strAddress = (string) m_api["dev,address"];
-
 					bBitMode = false;
-
 					if(Group == "guibitdevice")
-
 						bBitMode = true;
-
-
 
 					byte[] da = new byte[20];
 
-					
-
 					// 入力されたアドレスの形式チェック
-
 					if( strAddress != null && 
-
 						m_api.StringToDeviceItem(nModel, strAddress, ref da, bBitMode) == 0)
-
 					{
 
-					
-
 						if(Group != "guidsystemdevice" || m_api.IsSystemDeviceItem(da) == true)
-
 						{
-
-				
 
 							m_api.DeviceItemToString(nModel, da, ref strAddress, bBitMode);
 
-				
-
 							int SlashPos;
-
 							int ColonPos;
-
 							SlashPos=strAddress.IndexOf('_');
-
 							ColonPos=strAddress.IndexOf(':');
 
-
-
 							if(SlashPos != -1)
-
 								rbLDevice.Checked = true;
-
 							else if(ColonPos != -1)
-
 								rbGDevice.Checked = true;
 
-
-
 							UInt16 nDevType;
-
 							nDevType = da[2];
-
 							string str;
-
 							str = (string) m_Tbl[(int)nDevType];
 
-
-
 							if( str != null &&  str != "")
-
 							{
-
 								int val,val2,val3;
-
 								val = da[6] >> 4;
-
 								val2 = da[7] << 4;
-
 								val3 = val | val2;
-
 								if(SlashPos != -1)
-
 								{
 
-								
-
 									udPBorUnitNo.Value = val3;
-
 									udPBorUnitNo.Update();
-
 									strAddress = strAddress.Substring(SlashPos);
 
-								
-
 								}
-
 								else if(ColonPos != -1)
-
 								{
-
-
 
 									udPBorUnitNo.Value = val3;
-
 									udPBorUnitNo.Update();
-
 									strAddress = strAddress.Substring(ColonPos+1);
-
 								}
-
 								else
-
 								{
-
 								udPBorUnitNo.Value = 1;
-
 								udPBorUnitNo.Update();
-
 								}
-
-
 
 								if(ColonPos != -1)
-
 									rbGDevice.Checked = true;
-
 								else if(SlashPos != -1)
-
 									rbLDevice.Checked = true;
-
 								else
-
 									rbGDevice.Checked = true;
-
-							
 
 								ComboDeviceType.Text = str;
-
 								EditAddress.Text = (strAddress).Substring(str.Length);
-
 								return 0;
-
 							}
-
 						}
-
 					}
-
 					byte bAbyte;
-
 					if(Group == "guidsystemdevice") 
-
 						bAbyte = 0;
-
 					else if(Group == "guibitdevice") 
-
 						bAbyte = 1;
-
 					else bAbyte = 2;
-
 					if(m_api.GetDefaultAddress(nModel, bAbyte, ref da) == 0 && 
-
 						m_api.DeviceItemToString(nModel, da, ref strAddress, bBitMode) == 0)
-
 					{
-
 						m_api["dev,address"] = strAddress;
-
 						uint result;
-
 						result = DoDataExchange(bSave);
 
-
-
 						return result;
-
-
 
 					}	
 
 				
 
-						
-
-
-
 				}
-
 			}
-
 			catch
-
 			{
-
 				return 0xFFFFFFFF;
-
 			}
-
 			return 0xFFFFFFFF;
-
 		}
-
-
 
 		private void udPBorUnitNo_ValueChanged(object sender, System.EventArgs e)
-
 		{
-
 			nNowPBorSLNo = (int)udPBorUnitNo.Value; 
-
-			
 
 		}
 
-
-
 		private void rbGDevice_CheckedChanged(object sender, System.EventArgs e)
-
 		{
-
 			nNowPBorSLNo = 1;
 
-			
-
 			if(((RadioButton) sender).Checked == false)
-
 			return;
 
-				   
-
 			string strTemp; 
-
 			int n;
 
-
-
 			strTemp = ComboDeviceType.Text;
-
-			
 
 			n=strTemp.IndexOf('_');
 
-
-
 			ComboDeviceType.Items.Clear();
-
 			switch (strGrouptemp)
-
 			{
-
 				case "guidsystemdevice":
-
 					ComboDeviceType.Items.Add("DT");
-
 					m_Tbl[0] = "DT";
-
 					ComboDeviceType.Text = "DT";
 
-					
-
 					return;
-
-
 
 				case "guibitdevice":
-
 					AddGlobalBitDevicesComboBox();
-
 					BtnDot.Visible = true;
-
 					if(n != -1)
-
 						ComboDeviceType.Text = strTemp.Substring(1,strTemp.Length-1);
-
 					else
-
 						ComboDeviceType.Text = "X";
-
 					return;
-
-
 
 				case "guiworddevice":
-
 					AddGlobalWordDevicesComboBox();
-
 					if(n != -1)
-
 						ComboDeviceType.Text = strTemp.Substring(1,strTemp.Length-1);
-
 					else
-
 						ComboDeviceType.Text = "DT";
-
-					
 
 					return;
 
-
-
 				default:
-
 					return ;
-
 			}
-
 		}
 
-
-
 		private void rbLDevice_CheckedChanged(object sender, System.EventArgs e)
-
 		{
-
 			nNowPBorSLNo = 1;
 
-
-
 			if(((RadioButton) sender).Checked == false)
-
 				return;
 
-	
-
 			string strTemp; 
-
 			bool flg = true;
-
-
 
 			strTemp = ComboDeviceType.Text;
 
-
-
 			switch (strTemp)
-
 			{
-
 				case "UM":
-
 					strTemp = "DT";
-
 					flg = false;
-
 					break;
-
-
 
 				case "IN":
-
 					strTemp = "X";
-
 					flg = false;
-
 					break;
-
-
 
 				case "OT":
-
 					strTemp = "Y";
-
 					flg = false;
-
 					break;
-
-
 
 				case "WI":
-
 					strTemp = "WX";
-
 					flg = false;
-
 					break;
-
-
 
 				case "WO":
-
 					strTemp = "WY";
-
 					flg = false;
-
 					break;
-
-
 
 				case "SR":
-
 					strTemp = "R";
-
 					flg = false;
-
 					break;
-
-				
 
 				case "E":
-
 					strTemp = "P";
-
 					flg = false;
-
 					break;
-
-
 
 				case "WS":
-
 					strTemp = "WR";
-
 					flg = false;
-
 					break;
-
-
 
 				case "SD":
-
 					strTemp = "LD";
-
 					flg = false;
-
 					break;
-
-
 
 				case "I":
-
 					strTemp = "DT";
-
 					flg = false;
-
 					break;
-
-
 
 				default:
-
 					break;
-
 			}
-
-
-
 
 
 			ComboDeviceType.Items.Clear();
 
-
-
 			switch (strGrouptemp)
-
 			{
-
 				case "guidsystemdevice":
-
 					rbGDevice.Checked = true;
 
-				
-
 					return;
-
-
 
 				case "guibitdevice":
-
 					ComboDeviceType.Items.Add("_X");
-
 					m_Tbl[144] = "_X";
-
 					ComboDeviceType.Items.Add("_Y");
-
 					m_Tbl[145] = "_Y";
-
 					ComboDeviceType.Items.Add("_L");
-
 					m_Tbl[148] = "_L";
-
 					ComboDeviceType.Items.Add("_R");
-
 					m_Tbl[146] = "_R";
-
 					ComboDeviceType.Items.Add("_T");
-
 					m_Tbl[240] = "_T";
-
 					ComboDeviceType.Items.Add("_C");
-
 					m_Tbl[241] = "_C";
-
 					ComboDeviceType.Items.Add("_P");
-
 					m_Tbl[242] = "_P";
-
 					ComboDeviceType.Items.Add("_LD");
-
 					m_Tbl[18] = "_LD";
-
 					ComboDeviceType.Items.Add("_DT");
-
 					m_Tbl[20] = "_DT";
 
-				
-
 					if(flg)
-
 						ComboDeviceType.Text = "_" + strTemp;
-
 					else
-
 						ComboDeviceType.Text = "_X";
 
-	
-
 					return;
-
-
 
 				case "guiworddevice":
-
 					ComboDeviceType.Items.Add("_WX");
-
 					m_Tbl[144] = "_WX";
-
 					ComboDeviceType.Items.Add("_WY");
-
 					m_Tbl[145] = "_WY";
-
 					ComboDeviceType.Items.Add("_WL");
-
 					m_Tbl[148] = "_WL";
-
 					ComboDeviceType.Items.Add("_WR");
-
 					m_Tbl[146] = "_WR";
-
 					ComboDeviceType.Items.Add("_LD");
-
 					m_Tbl[18] = "_LD";
-
 					ComboDeviceType.Items.Add("_DT");
-
 					m_Tbl[20] = "_DT";
-
 					ComboDeviceType.Items.Add("_TS");
-
 					m_Tbl[116] = "_TS";
-
 					ComboDeviceType.Items.Add("_TE");
-
 					m_Tbl[117] = "_TE";
-
 					ComboDeviceType.Items.Add("_CS");
-
 					m_Tbl[114] = "_CS";
-
 					ComboDeviceType.Items.Add("_CE");
-
 					m_Tbl[115] = "_CE";
 
-					
-
 					if(flg)
-
 						ComboDeviceType.Text = "_" + strTemp;
-
 					else
-
 						ComboDeviceType.Text = "_DT";
-
-
 
 					return;
 
-
-
 				default:
-
 					return ;
-
 			}
-
 		}
-
-
-
 
 
 		private void ComboDeviceType_SelectedIndexChanged(object sender, System.EventArgs e)
-
 		{
 
-
-
 			System.Windows.Forms.TextBox edit;
-
 			edit = (System.Windows.Forms.TextBox)ControlGet("EditAddress");
 
 			
-
-			
-
 			if(rbLDevice.Checked == true)
-
 			{
-
 				udPBorUnitNo.Enabled = true;
-
 			}
-
 			else
 
-
-
 			if(rbGDevice.Checked == true)
-
 			{
-
 				switch ( (string)m_ComboDeviceType.SelectedItem)
-
 				{
-
 					case "IN":
-
 					case "OT":
-
 					case "WI":
-
 					case "WO":
-
 					case "UM":
-
 						udPBorUnitNo.Enabled = true;
-
 						break;
-
-					
 
 					default:
-
 						udPBorUnitNo.Enabled = false;	
-
 						udPBorUnitNo.Value = 1;
-
 						break;
-
 				}
 
-
-
 			}
 
 			
-
-			
-
-
 
 			switch((string) m_ComboDeviceType.SelectedItem)
-
 			{
-
 				default:
-
 					return;
-
-
 
 				case "WX" :
-
 				case "WY" :
-
 				case "WR" :
-
 				case "WL" :
-
 				case "WS" :
-
 				case "I" :
-
 					edit.Text = "0000";
-
 					return;
-
-
 
 				case "X" :
-
 				case "Y" :
-
 				case "R" :
-
 				case "L" :
-
 				case "SR" :
-
 				case "T" :
-
 				case "C" :
-
 				case "P" :
-
 				case "E" :
-
 				case "SD":
-
 				case "TS" :
-
 				case "TE" :
-
 				case "CS" :
-
 				case "CE" :
-
 					edit.Text = "00000";
-
 					return;
-
-
 
 				case "IN" :
-
 				case "OT" :
-
 				case "WI" :
-
 				case "WO" :
-
 					edit.Text = "00000";
-
 					return;
-
-
 
 				case "_WX" :
-
 				case "_WY" :
-
 				case "_WR" :
-
 				case "_WL" :
-
 				case "_WS" :
-
 					edit.Text = "0000";
-
 					return;
-
-
 
 				case "_X" :
-
 				case "_Y" :
-
 				case "_R" :
-
 				case "_L" :
-
 				case "_T" :
-
 				case "_C" :
-
 				case "_P" :
-
 				case "_TS" :
-
 				case "_TE" :
-
 				case "_CS" :
-
 				case "_CE" :
-
 					edit.Text = "00000";
-
 					return;
-
 				case "DT" :
-
 					if( strGrouptemp == "guibitdevice")
-
 						edit.Text = "000000.0";
-
 					else
-
 						edit.Text = "000000";
-
 					return;
-
 				case "UM" :
-
 					if( strGrouptemp == "guibitdevice")
-
 						edit.Text = "00000.0";
-
 					else
-
 						edit.Text = "00000";
-
 					return;
-
 				case "_DT" :
-
 					if( strGrouptemp == "guibitdevice")
-
 						edit.Text = "000000.0";
-
 					else
-
 						edit.Text = "000000";
-
 					return;
-
 				case "LD" :
-
 					if( strGrouptemp == "guibitdevice")
-
 						edit.Text = "00000.0";
-
 					else
-
 						edit.Text = "00000";
-
 					return;
-
 				case "_LD" :
-
 					if( strGrouptemp == "guibitdevice")
-
 						edit.Text = "00000.0";
-
 					else
-
 						edit.Text = "00000";
-
 					return;
-
 			}
-
 		}
-
-
 
 		private void DeviceControl_Load_1(object sender, System.EventArgs e)
-
 		{
-
             this.EditAddress.Select();
-
             this.EditAddress.SelectAll();
-
 		}
-
 	}
-
-
 
 }
