@@ -12,7 +12,7 @@ namespace BradeVel.Drivers.MAT_MEWE
 {
 	public class DeviceControl : BradeVel.BaseClasses.EditDriver.DriverControl
 	{
-		private string strGrouptemp;
+		private string m_strGroup;
 		private int nNowPBorSLNo;
 
 		private System.Windows.Forms.Button BtnF;
@@ -767,7 +767,7 @@ namespace BradeVel.Drivers.MAT_MEWE
 			this.Name = "DeviceControl";
 			this.RightToLeft = ((System.Windows.Forms.RightToLeft)(resources.GetObject("$this.RightToLeft")));
 			this.Size = ((System.Drawing.Size)(resources.GetObject("$this.Size")));
-			this.Load += new System.EventHandler(this.DeviceControl_Load_1);
+			this.Load += new System.EventHandler(this.DeviceControl_Load);
 			((System.ComponentModel.ISupportInitialize)(this.udPBorUnitNo)).EndInit();
 			this.ResumeLayout(false);
 
@@ -1074,13 +1074,13 @@ namespace BradeVel.Drivers.MAT_MEWE
 					ComboDeviceType.Items.Add("DT");
 					m_Tbl[0] = "DT";
 
-					strGrouptemp = strGroup;
+					m_strGroup = strGroup;
 					rbLDevice.Enabled = false;
 					return;
 
 				case "guibitdevice":
 					AddGlobalBitDevicesComboBox();
-					strGrouptemp = strGroup;
+					m_strGroup = strGroup;
 					ComboDeviceType.Text = "X";
 					BtnDot.Visible = true;
 
@@ -1089,7 +1089,7 @@ namespace BradeVel.Drivers.MAT_MEWE
 				case "guiworddevice":
 					AddGlobalWordDevicesComboBox();
 					ComboDeviceType.Text = "DT";
-					strGrouptemp = strGroup;
+					m_strGroup = strGroup;
 					return;
 
 				default:
@@ -1244,12 +1244,12 @@ namespace BradeVel.Drivers.MAT_MEWE
 
 							m_api.DeviceItemToString(nModel, da, ref strAddress, bBitMode);
 
-							int SlashPos;
+							int UnderscorePos;
 							int ColonPos;
-							SlashPos=strAddress.IndexOf('_');
+							UnderscorePos=strAddress.IndexOf('_');
 							ColonPos=strAddress.IndexOf(':');
 
-							if(SlashPos != -1)
+							if(UnderscorePos != -1)
 								rbLDevice.Checked = true;
 							else if(ColonPos != -1)
 								rbGDevice.Checked = true;
@@ -1261,22 +1261,22 @@ namespace BradeVel.Drivers.MAT_MEWE
 
 							if( str != null &&  str != "")
 							{
-								int val,val2,val3;
-								val = da[6] >> 4;
-								val2 = da[7] << 4;
-								val3 = val | val2;
-								if(SlashPos != -1)
+								int nUnitNoLow,nUnitNoHigh,nUnitNo;
+								nUnitNoLow = da[6] >> 4;
+								nUnitNoHigh = da[7] << 4;
+								nUnitNo = nUnitNoLow | nUnitNoHigh;
+								if(UnderscorePos != -1)
 								{
 
-									udPBorUnitNo.Value = val3;
+									udPBorUnitNo.Value = nUnitNo;
 									udPBorUnitNo.Update();
-									strAddress = strAddress.Substring(SlashPos);
+									strAddress = strAddress.Substring(UnderscorePos);
 
 								}
 								else if(ColonPos != -1)
 								{
 
-									udPBorUnitNo.Value = val3;
+									udPBorUnitNo.Value = nUnitNo;
 									udPBorUnitNo.Update();
 									strAddress = strAddress.Substring(ColonPos+1);
 								}
@@ -1288,7 +1288,7 @@ namespace BradeVel.Drivers.MAT_MEWE
 
 								if(ColonPos != -1)
 									rbGDevice.Checked = true;
-								else if(SlashPos != -1)
+								else if(UnderscorePos != -1)
 									rbLDevice.Checked = true;
 								else
 									rbGDevice.Checked = true;
@@ -1299,13 +1299,13 @@ namespace BradeVel.Drivers.MAT_MEWE
 							}
 						}
 					}
-					byte bAbyte;
+					byte nKind;
 					if(Group == "guidsystemdevice") 
-						bAbyte = 0;
+						nKind = 0;
 					else if(Group == "guibitdevice") 
-						bAbyte = 1;
-					else bAbyte = 2;
-					if(m_api.GetDefaultAddress(nModel, bAbyte, ref da) == 0 && 
+						nKind = 1;
+					else nKind = 2;
+					if(m_api.GetDefaultAddress(nModel, nKind, ref da) == 0 && 
 						m_api.DeviceItemToString(nModel, da, ref strAddress, bBitMode) == 0)
 					{
 						m_api["dev,address"] = strAddress;
@@ -1348,7 +1348,7 @@ namespace BradeVel.Drivers.MAT_MEWE
 			n=strTemp.IndexOf('_');
 
 			ComboDeviceType.Items.Clear();
-			switch (strGrouptemp)
+			switch (m_strGroup)
 			{
 				case "guidsystemdevice":
 					ComboDeviceType.Items.Add("DT");
@@ -1451,7 +1451,7 @@ namespace BradeVel.Drivers.MAT_MEWE
 
 			ComboDeviceType.Items.Clear();
 
-			switch (strGrouptemp)
+			switch (m_strGroup)
 			{
 				case "guidsystemdevice":
 					rbGDevice.Checked = true;
@@ -1615,31 +1615,31 @@ namespace BradeVel.Drivers.MAT_MEWE
 					edit.Text = "00000";
 					return;
 				case "DT" :
-					if( strGrouptemp == "guibitdevice")
+					if( m_strGroup == "guibitdevice")
 						edit.Text = "000000.0";
 					else
 						edit.Text = "000000";
 					return;
 				case "UM" :
-					if( strGrouptemp == "guibitdevice")
+					if( m_strGroup == "guibitdevice")
 						edit.Text = "00000.0";
 					else
 						edit.Text = "00000";
 					return;
 				case "_DT" :
-					if( strGrouptemp == "guibitdevice")
+					if( m_strGroup == "guibitdevice")
 						edit.Text = "000000.0";
 					else
 						edit.Text = "000000";
 					return;
 				case "LD" :
-					if( strGrouptemp == "guibitdevice")
+					if( m_strGroup == "guibitdevice")
 						edit.Text = "00000.0";
 					else
 						edit.Text = "00000";
 					return;
 				case "_LD" :
-					if( strGrouptemp == "guibitdevice")
+					if( m_strGroup == "guibitdevice")
 						edit.Text = "00000.0";
 					else
 						edit.Text = "00000";
@@ -1647,7 +1647,7 @@ namespace BradeVel.Drivers.MAT_MEWE
 			}
 		}
 
-		private void DeviceControl_Load_1(object sender, System.EventArgs e)
+		private void DeviceControl_Load(object sender, System.EventArgs e)
 		{
             this.EditAddress.Select();
             this.EditAddress.SelectAll();
