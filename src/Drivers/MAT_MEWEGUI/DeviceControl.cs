@@ -936,7 +936,7 @@ namespace BradeVel.Drivers.MAT_MEWE
 		{
 			int i = EditAddress.SelectionStart;
 			int len = EditAddress.SelectionLength;
-			string str = EditAddress.Text.ToString();
+			string str = EditAddress.Text;
 
 			if( len == 0 && i == 0)
 			{
@@ -971,7 +971,7 @@ namespace BradeVel.Drivers.MAT_MEWE
 
 			int i = edit.SelectionStart;
 			int len = edit.SelectionLength;
-			string str = edit.Text.ToString();
+			string str = edit.Text;
 			if( len > 0)
 				str = str.Remove(i,len);
 			str = str.Insert(i,strAdd);
@@ -1108,13 +1108,11 @@ namespace BradeVel.Drivers.MAT_MEWE
 
 			try
 			{
-				object obj;
 				UInt16 nModel;
 				string strAddress;
 				int i;
 				bool bBitMode;
-				obj = m_api["dev,model"];
-				nModel = Convert.ToUInt16(obj);
+				nModel = Convert.ToUInt16(m_api["dev,model"]);
 
 				// データをAPIオブジェクトに詰める(保存)
 				if(bSave)
@@ -1125,7 +1123,7 @@ namespace BradeVel.Drivers.MAT_MEWE
 						udPBorUnitNo.Focus();
 						return 0xFFFFFFFF;
 					}
-					if( (i < 0) || ( (decimal)i > udPBorUnitNo.Maximum) )
+					if( (i < 0) || (i > udPBorUnitNo.Maximum) )
 					{
 						udPBorUnitNo.Value = nNowPBorSLNo;
 						udPBorUnitNo.Focus();
@@ -1139,10 +1137,7 @@ namespace BradeVel.Drivers.MAT_MEWE
 
 					if(nNowPBorSLNo != 0)
 					{
-						string strName2;
-
-						strName2 = (string)m_ComboDeviceType.SelectedItem;
-						switch(strName2)
+						switch((string)m_ComboDeviceType.SelectedItem)
 						{
 							case "IN":
 							case "OT":
@@ -1294,7 +1289,7 @@ namespace BradeVel.Drivers.MAT_MEWE
 									rbGDevice.Checked = true;
 
 								ComboDeviceType.Text = str;
-								EditAddress.Text = (strAddress).Substring(str.Length);
+								EditAddress.Text = strAddress.Substring(str.Length);
 								return 0;
 							}
 						}
@@ -1309,10 +1304,7 @@ namespace BradeVel.Drivers.MAT_MEWE
 						m_api.DeviceItemToString(nModel, da, ref strAddress, bBitMode) == 0)
 					{
 						m_api["dev,address"] = strAddress;
-						uint result;
-						result = DoDataExchange(bSave);
-
-						return result;
+						return DoDataExchange(bSave);
 
 					}	
 

@@ -15,7 +15,6 @@ namespace BradeVel.Drivers.MAT_MEWE
 			InitializeComponent();
 			NumericUpDown udMyPort = (NumericUpDown)ControlGet("udMyPort");
 			udMyPort.Minimum = 1;
-			Button bnDefault = (Button)ControlGet("bnDefault");
 		}
 
 		/// <summary> 使用されているリソースに後処理を実行します。 </summary>
