@@ -1,4 +1,4 @@
-// Tests of the driver's jobs (../shared/JOBS.md) through DriverProperty, as the editor joins it.
+// Tests of the driver through DriverProperty, as the editor joins it.
 using System;
 using System.Windows.Forms;
 using NUnit.Framework;
